@@ -43,6 +43,7 @@ namespace xNet.Tests
         {
             Assert.Equal("42", "id=42; x=1".FindValue("id=", ";"));
             Assert.Equal("1", "id=42; x=1".FindValue("x=", ";"));
+            Assert.Null("id=42".FindValue("x=", ";"));
         }
     }
 }
