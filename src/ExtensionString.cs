@@ -10,8 +10,7 @@ namespace xNet
 			start += key.Length;
 			var end = tx.IndexOf(lastchar, start);
 			if(end == -1) end = tx.Length;
-			string stx = tx.Substring(start, end -start);
-			return stx;
+			return tx.Substring(start, end -start);
 		}
 	}
 }
