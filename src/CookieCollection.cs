@@ -43,7 +43,7 @@ namespace xNet
                     if (c.Domain[0] == '.')
                     {
                         var d = c.Domain.TrimStart('.');
-                        { return domain.Equals(d, StringComparison.OrdinalIgnoreCase) || domain.EndsWith("." + d, StringComparison.OrdinalIgnoreCase); }
+                        return domain.Equals(d, StringComparison.OrdinalIgnoreCase) || domain.EndsWith("." + d, StringComparison.OrdinalIgnoreCase);
                     }
 
                     return false;
